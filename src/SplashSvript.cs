@@ -173,6 +173,9 @@ public class SplashSvript : GSSNetworkHandlerDelegate {
 	private void initializeSDK(){
 
 		if (!TenlogixAds.tenlogixAdsSdk_initialized) {
+			Chartboost.didCacheInterstitial += ChartboostAdCached;
+			Chartboost.didFailToLoadInterstitial += ChartboostAdFailedToLoad;
+			GSSNetworkHandler.requestAdConfig (this);
 		}
 
 	}

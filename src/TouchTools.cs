@@ -233,7 +233,6 @@ public class TouchTools : MonoBehaviour {
             print("image : && tag && bool " + image.name + image.tag + StaticVariables.tableStuffAnimBool);
             if (image.name == "Flav1" && image.gameObject.tag!="NotMove"  && StaticVariables.tableStuffAnimBool==false)
             {
-                destroyObjectVibration(imageToMove.gameObject);
                 iTween.MoveTo(imageToMove, iTween.Hash("position", new Vector3(-250f, 354f, 0), "time", 0.25, "islocal", true));
                 StartCoroutine("EnableFlavours", image.gameObject);
 
@@ -241,7 +240,7 @@ public class TouchTools : MonoBehaviour {
             else if (image.name == "Flav2" && image.gameObject.tag != "NotMove" && StaticVariables.tableStuffAnimBool == false)
             {
                 TweenPosition.Begin(imageToMove.gameObject, 0.25f ,new Vector3(-109f, 356, 0)).method = UITweener.Method.Linear;
-                iTween.MoveTo(imageToMove, iTween.Hash("position", new Vector3(109f, 356f, 0), "time", 0.25, "islocal", true));
+                iTween.MoveTo(imageToMove, iTween.Hash("position", new Vector3(-109f, 356f, 0), "time", 0.25, "islocal", true));
                 StartCoroutine("EnableFlavours", image.gameObject);
             }
             else if (image.name == "Flav3" && image.gameObject.tag != "NotMove" && StaticVariables.tableStuffAnimBool == false)
