@@ -18,6 +18,10 @@ public static partial class Scenes {
 			Splash ();
 		else if (name == "First Screen")
 			FirstScreen ();
+		else if (name == "Second Screen")
+			SecondScreen ();
+		else if (name == "Third Scene")
+			ThirdScene ();
 	}
 
 	static void Splash () {
