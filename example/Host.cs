@@ -37,11 +37,20 @@ public static class Host {
 		Engine.Frame ();
 	}
 
+	// A script's exception is logged, as Unity's event system does, and the game goes on.
 	public static void Run (string line) {
 		string[] words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0 || words [0].StartsWith ("#"))
 			return;
 		Console.WriteLine ("> " + line);
+		try {
+			Command (words);
+		} catch (Exception e) {
+			Debug.LogException (e);
+		}
+	}
+
+	static void Command (string[] words) {
 		if (words [0] == "wait" && words.Length == 2)
 			Wait (float.Parse (words [1], CultureInfo.InvariantCulture));
 		else if (words [0] == "click" && words.Length == 2)
