@@ -73,33 +73,29 @@ public static partial class Scenes {
 		Host.buttons [obj.name] = press;
 	}
 
-	// Tweens set up in the editor, waiting for the scripts to enable them: from where obj stands to x,y.
-	static TweenPosition Move (GameObject obj, float x, float y, float duration = 0.5f, UITweener.Style style = UITweener.Style.Once) {
-		TweenPosition tween = obj.AddComponent<TweenPosition> ();
-		tween.from = obj.transform.localPosition;
-		tween.to = new Vector3 (x, y, 0);
+	// Tweens set up in the editor, waiting for the scripts to enable them.
+	static T Tween<T> (GameObject obj, Vector3 from, Vector3 to, float duration) where T : UITweener, new () {
+		T tween = obj.AddComponent<T> ();
+		tween.from = from;
+		tween.to = to;
 		tween.duration = duration;
-		tween.style = style;
 		tween.enabled = false;
+		return tween;
+	}
+
+	// From where obj stands to x,y.
+	static TweenPosition Move (GameObject obj, float x, float y, float duration = 0.5f, UITweener.Style style = UITweener.Style.Once) {
+		TweenPosition tween = Tween<TweenPosition> (obj, obj.transform.localPosition, new Vector3 (x, y, 0), duration);
+		tween.style = style;
 		return tween;
 	}
 
 	static TweenScale Scale (GameObject obj, float from, float to, float duration = 0.5f) {
-		TweenScale tween = obj.AddComponent<TweenScale> ();
-		tween.from = new Vector3 (from, from, 1);
-		tween.to = new Vector3 (to, to, 1);
-		tween.duration = duration;
-		tween.enabled = false;
-		return tween;
+		return Tween<TweenScale> (obj, new Vector3 (from, from, 1), new Vector3 (to, to, 1), duration);
 	}
 
 	static TweenRotation Turn (GameObject obj, float from, float to, float duration = 0.5f) {
-		TweenRotation tween = obj.AddComponent<TweenRotation> ();
-		tween.from = new Vector3 (0, 0, from);
-		tween.to = new Vector3 (0, 0, to);
-		tween.duration = duration;
-		tween.enabled = false;
-		return tween;
+		return Tween<TweenRotation> (obj, new Vector3 (0, 0, from), new Vector3 (0, 0, to), duration);
 	}
 
 	static BoxCollider2D Box (GameObject obj, float width, float height) {

@@ -13,6 +13,7 @@ public abstract class UITweener : MonoBehaviour {
 	public Method method;
 	public Style style;
 	public float duration = 1f;
+	public Vector3 from, to;
 	float factor, direction = 1;
 
 	public void PlayReverse () {
@@ -45,9 +46,11 @@ public abstract class UITweener : MonoBehaviour {
 
 	protected abstract void Apply (float t);
 
-	// Takes or adds the tween on go and plays it once from the start.
-	protected static T Begin<T> (GameObject go, float duration) where T : UITweener, new () {
+	// Takes or adds the tween on go and plays it once from the current value to the target.
+	protected static T Begin<T> (GameObject go, float duration, Vector3 from, Vector3 to) where T : UITweener, new () {
 		T tween = go.GetComponent<T> () ?? go.AddComponent<T> ();
+		tween.from = from;
+		tween.to = to;
 		tween.duration = duration;
 		tween.factor = 0;
 		tween.direction = 1;
@@ -59,49 +62,34 @@ public abstract class UITweener : MonoBehaviour {
 
 public class TweenPosition : UITweener {
 
-	public Vector3 from, to;
-
 	protected override void Apply (float t) {
 		transform.localPosition = Vector3.Lerp (from, to, t);
 	}
 
 	public static TweenPosition Begin (GameObject go, float duration, Vector3 pos) {
-		TweenPosition tween = Begin<TweenPosition> (go, duration);
-		tween.from = go.transform.localPosition;
-		tween.to = pos;
-		return tween;
+		return Begin<TweenPosition> (go, duration, go.transform.localPosition, pos);
 	}
 }
 
 public class TweenScale : UITweener {
-
-	public Vector3 from, to;
 
 	protected override void Apply (float t) {
 		transform.localScale = Vector3.Lerp (from, to, t);
 	}
 
 	public static TweenScale Begin (GameObject go, float duration, Vector3 scale) {
-		TweenScale tween = Begin<TweenScale> (go, duration);
-		tween.from = go.transform.localScale;
-		tween.to = scale;
-		return tween;
+		return Begin<TweenScale> (go, duration, go.transform.localScale, scale);
 	}
 }
 
 // From and to are Euler angles.
 public class TweenRotation : UITweener {
 
-	public Vector3 from, to;
-
 	protected override void Apply (float t) {
 		transform.localRotation = Quaternion.Euler (Vector3.Lerp (from, to, t));
 	}
 
 	public static TweenRotation Begin (GameObject go, float duration, Quaternion rot) {
-		TweenRotation tween = Begin<TweenRotation> (go, duration);
-		tween.from = go.transform.localRotation.eulerAngles;
-		tween.to = rot.eulerAngles;
-		return tween;
+		return Begin<TweenRotation> (go, duration, go.transform.localRotation.eulerAngles, rot.eulerAngles);
 	}
 }
