@@ -572,6 +572,7 @@ public class CollisionDetection : MonoBehaviour {
 				movingItems[2].GetComponent<TweenRotation>().PlayReverse();
 				StartCoroutine("SugarDone", movingItems[2].gameObject);
 			}
+			yield return new WaitForSeconds (0.1f);
 		}
 
 

@@ -81,7 +81,7 @@ public class StaticVariables : MonoBehaviour {
 		StaticVariables.gamePlayNo = 1;
 
 		StaticVariables.isFlavourSelect = false;
-		StaticVariables.flavourUsed = 5;
+		StaticVariables.flavourUsed = 1;
 
 		StaticVariables.powderOpacity = 0.0f ;
 

@@ -154,7 +154,7 @@ public class ThirdScript : MonoBehaviour
         StaticVariables.topBarSelection = topSelected;
         print("topSelected :" + topSelected);
 
-        if(coneCream.GetComponent<Image>().enabled || bucketCream.GetComponent<Image>().enabled)
+        if(topSelected == 1 || coneCream.GetComponent<Image>().enabled || bucketCream.GetComponent<Image>().enabled)
         {
             doneButton.GetComponent<Image>().enabled = true;
         }
@@ -389,6 +389,7 @@ public class ThirdScript : MonoBehaviour
         lastScreenEnable.SetActive(true);
         SoundPlay.audioClipSound(0, 0f);
         StartCoroutine("DoneSound");
+        CancelInvoke("eyeCloseAnimation");
         InvokeRepeating("eyeCloseAnimation", 2.5f, 3f);
         ShowAd();
     }

@@ -138,6 +138,8 @@ public class TouchTools : MonoBehaviour {
     {
         if (StaticVariables.gamePlayNo==1)
         {
+            if (image.name.StartsWith("Flav") && image.name != "Flav" + StaticVariables.flavourUsed)
+                return;
             if (image.name == "Flav1")
             {
                 if (image.gameObject.tag!="NotMove")
@@ -231,6 +233,8 @@ public class TouchTools : MonoBehaviour {
         if (StaticVariables.gamePlayNo==1)
         {
             print("image : && tag && bool " + image.name + image.tag + StaticVariables.tableStuffAnimBool);
+            if (image.name.StartsWith("Flav") && image.name != "Flav" + StaticVariables.flavourUsed)
+                return;
             if (image.name == "Flav1" && image.gameObject.tag!="NotMove"  && StaticVariables.tableStuffAnimBool==false)
             {
                 iTween.MoveTo(imageToMove, iTween.Hash("position", new Vector3(-250f, 354f, 0), "time", 0.25, "islocal", true));
@@ -307,32 +311,36 @@ public class TouchTools : MonoBehaviour {
 
     IEnumerator EnableFlavours(GameObject obj)
     {
+        GameObject movedImage = imageToMove;
         yield return new WaitForSeconds(1f);
         StaticVariables.isFlavourSelect = false;
         obj.gameObject.GetComponent<Image>().enabled = true;
-        imageToMove.gameObject.GetComponent<Image>().enabled = false;
+        movedImage.gameObject.GetComponent<Image>().enabled = false;
     }
 
     IEnumerator ResetEggs(GameObject obj)
     {
+        GameObject movedImage = imageToMove;
         yield return new WaitForSeconds(0.3f);
         obj.GetComponent<Image>().enabled = true;
-        imageToMove.GetComponent<Image>().enabled = false;
+        movedImage.GetComponent<Image>().enabled = false;
         GameObject.Find("singleEgg").GetComponent<Image>().enabled = false;
     }
 
     IEnumerator ResetMilk(GameObject obj)
     {
+        GameObject movedImage = imageToMove;
         yield return new WaitForSeconds(0.3f);
         obj.GetComponent<Image>().enabled = true;
-        imageToMove.GetComponent<Image>().enabled = false;
+        movedImage.GetComponent<Image>().enabled = false;
     }
 
     IEnumerator ResetButter(GameObject obj)
     {
+        GameObject movedImage = imageToMove;
         yield return new WaitForSeconds(0.3f);
         obj.GetComponent<Image>().enabled = true;
-        imageToMove.GetComponent<Image>().enabled = false;
+        movedImage.GetComponent<Image>().enabled = false;
         GameObject.Find("emptyButter").GetComponent<Image>().enabled = false;
     }
 

@@ -29,7 +29,9 @@ public class FirstScreenTests : Play {
 	[Fact]
 	public void F2_AJarDroppedOnTheTableIsChosenAndOneDroppedElsewhereGoesBack () {
 		Run (shelf);
-		Run ("drag Flav2 -300,-300", "wait 1.2");
+		Run ("drag Flav1 -300,-300", "drag Flav2 -300,-300", "wait 0.9", "drag Flav3 -300,-300", "wait 0.3");
+		Assert.True (Image ("flavour3").enabled);
+		Run ("wait 1", "drag Flav2 -300,-300", "wait 1.2");
 		Assert.Equal ("(-109, 356, 0)", At ("flavour2"));
 		Assert.False (Image ("flavour2").enabled);
 		Assert.True (Image ("Flav2").enabled);

@@ -50,13 +50,13 @@ public class ThirdSceneTests : Play {
 	[Fact]
 	public void T3_TheConeIsDecoratedAndTheDoneButtonWaitsForTheCream () {
 		Run (cone);
+		Run ("click topBar2");
+		Assert.True (Image ("coneChips").enabled);
+		Assert.False (Image ("doneButton").enabled);
 		Run ("click topBar1");
 		Assert.Equal ("Third Gameplay/Cone_objects/icecream_4", Image ("coneCream").sprite.name);
 		Assert.True (Image ("coneCream").enabled);
-		Assert.False (Image ("doneButton").enabled);
-		Run ("click topBar2");
 		Assert.True (Image ("doneButton").enabled);
-		Assert.True (Image ("coneChips").enabled);
 		Run ("click topBar2");
 		Assert.False (Image ("coneChips").enabled);
 
@@ -162,7 +162,7 @@ public class ThirdSceneTests : Play {
 		Run (cone);
 		Run ("click home");
 		Assert.Equal (1, StaticVariables.gamePlayNo);
-		Assert.Equal (5, StaticVariables.flavourUsed);
+		Assert.Equal (1, StaticVariables.flavourUsed);
 		Assert.Equal (1, StaticVariables.categoryNo);
 		Assert.Contains ("sound Sound plays click", Printed ());
 		Assert.DoesNotContain (music, Engine.objects);
