@@ -14,7 +14,7 @@ public class FirstScreenTests : Play {
 	static readonly string[] stir = { "drag spoon mixerCollider", "wait 8" };
 
 	[Fact]
-	public void F1_TheShelfDropsAndFiveJarsArriveUnlocked () {
+	public void TheShelfDropsAndFiveJarsArriveUnlocked () {
 		Run (shelf);
 		Assert.Equal ("(0, 214, 0)", At ("shelf"));
 		float[] slots = { -250, -125, 0, 125, 251 };
@@ -27,7 +27,7 @@ public class FirstScreenTests : Play {
 	}
 
 	[Fact]
-	public void F2_AJarDroppedOnTheTableIsChosenAndOneDroppedElsewhereGoesBack () {
+	public void AJarDroppedOnTheTableIsChosenAndOneDroppedElsewhereGoesBack () {
 		Run (shelf);
 		Run ("drag Flav1 -300,-300", "drag Flav2 -300,-300", "wait 0.9", "drag Flav3 -300,-300", "wait 0.3");
 		Assert.True (Image ("flavour3").enabled);
@@ -53,7 +53,7 @@ public class FirstScreenTests : Play {
 	}
 
 	[Fact]
-	public void F3_TheJarPoursItsPowderAndAJarDroppedOffTheBowlGoesBackToTheTable () {
+	public void TheJarPoursItsPowderAndAJarDroppedOffTheBowlGoesBackToTheTable () {
 		Run (shelf);
 		Run ("drag Flav1 -300,-300", "wait 1.2", "drag Flav1 flavourTableCollider", "wait 1.5");
 		Run ("drag Flav1 300,300", "wait 1.2");
@@ -77,7 +77,7 @@ public class FirstScreenTests : Play {
 	}
 
 	[Fact]
-	public void F4_MilkEggSugarAndButterPourInOrderAndALockedOneDoesNotMove () {
+	public void MilkEggSugarAndButterPourInOrderAndALockedOneDoesNotMove () {
 		Run (shelf);
 		Run (flavour3OnTable);
 		Run (pour);
@@ -97,7 +97,7 @@ public class FirstScreenTests : Play {
 	}
 
 	[Fact]
-	public void F5_TheSpoonStirsAndTheMixerComesIn () {
+	public void TheSpoonStirsAndTheMixerComesIn () {
 		Run (shelf);
 		Run (flavour3OnTable);
 		Run (pour);
@@ -113,7 +113,7 @@ public class FirstScreenTests : Play {
 	}
 
 	[Fact]
-	public void F6_TheMixerMixesAndTheSecondScreenLoads () {
+	public void TheMixerMixesAndTheSecondScreenLoads () {
 		Run (shelf);
 		Run (flavour3OnTable);
 		Run (pour);
@@ -134,7 +134,7 @@ public class FirstScreenTests : Play {
 	}
 
 	[Fact]
-	public void W_ObjectVibrationWigglesUntilDestroyed () {
+	public void ObjectVibrationWigglesUntilDestroyed () {
 		Run (shelf);
 		GameObject jar = Find ("Flav2");
 		TouchTools tools = Object.FindObjectOfType<TouchTools> ();

@@ -12,7 +12,7 @@ public class SecondScreenTests : Play {
 	}
 
 	[Fact]
-	public void B1_TheBowlPoursIntoTheBucketAndTheCapComesIn () {
+	public void TheBowlPoursIntoTheBucketAndTheCapComesIn () {
 		Assert.Equal ("First Gameplay/Grind Animated/2", Image ("flavour").sprite.name);
 		Run ("wait 3.2");
 		Assert.StartsWith ("Second Gameplay/Bowl to Bucket-Animation/2/", Image ("flavourAnim").sprite.name);
@@ -29,7 +29,7 @@ public class SecondScreenTests : Play {
 	}
 
 	[Fact]
-	public void B2_TheCapSnapsOnTheBucketAndOneDroppedElsewhereGoesBack () {
+	public void TheCapSnapsOnTheBucketAndOneDroppedElsewhereGoesBack () {
 		Run ("wait 8.5", "drag bucketCap 300,300", "wait 0.5");
 		Assert.Equal ("(365, -28, 0)", At ("bucketCap"));
 		Assert.False (StaticVariables.canBucketCapBool);
@@ -44,7 +44,7 @@ public class SecondScreenTests : Play {
 	}
 
 	[Fact]
-	public void B3_TheBucketFreezesInTheFridgeButNotOutOfTurn () {
+	public void TheBucketFreezesInTheFridgeButNotOutOfTurn () {
 		Run ("wait 8.5", "click buttonHandle", "wait 2");
 		Assert.False (StaticVariables.canMoveFridgeDoor);
 		Assert.Null (Image ("fridgeDoor").sprite);
@@ -76,7 +76,7 @@ public class SecondScreenTests : Play {
 	}
 
 	[Fact]
-	public void B4_NextLoadsTheThirdScene () {
+	public void NextLoadsTheThirdScene () {
 		Run (capOn);
 		Run (freeze);
 		Run (bucketOut);

@@ -6,7 +6,7 @@ using Xunit;
 public class SplashTests : Play {
 
 	[Fact]
-	public void S1_IntroBringsTheVanThePlayButtonAndTheSideButtonsAndTheEyesBlink () {
+	public void IntroBringsTheVanThePlayButtonAndTheSideButtonsAndTheEyesBlink () {
 		GameObject van = Find ("van");
 		Run ("wait 1.1");
 		Assert.True (van.GetComponent<TweenPosition> ().enabled);
@@ -29,14 +29,14 @@ public class SplashTests : Play {
 	}
 
 	[Fact]
-	public void S2_PlayLoadsTheFirstScreen () {
+	public void PlayLoadsTheFirstScreen () {
 		Run ("click play", "wait 0.1");
 		Assert.Equal ("First Screen", Application.loadedLevelName);
 		Assert.Contains ("sound Sound plays click", Printed ());
 	}
 
 	[Fact]
-	public void S3_LinksOpenTheStorePagesAndThePrivacyPolicy () {
+	public void LinksOpenTheStorePagesAndThePrivacyPolicy () {
 		Run ("click rateUs", "click moreApps", "click privacy");
 		string[] printed = Printed ().Split ('\n').Select (line => line.Trim ()).ToArray ();
 		Assert.Contains ("OpenURL " + AdNetworkID_Android.RateApp_URL, printed);
@@ -46,7 +46,7 @@ public class SplashTests : Play {
 	}
 
 	[Fact]
-	public void S4_AdsFallBackToHeyZapAndTheConfigAnswerInitsTenlogix () {
+	public void AdsFallBackToHeyZapAndTheConfigAnswerInitsTenlogix () {
 		TenlogixAds.tenlogixAdsSdk_initialized = false;
 		Host.Start ();
 		Assert.Contains ("GSS: requestAdConfig", Printed ());
@@ -61,7 +61,7 @@ public class SplashTests : Play {
 	}
 
 	[Fact]
-	public void S5_TheMusicSurvivesSceneLoadsUntilHome () {
+	public void TheMusicSurvivesSceneLoadsUntilHome () {
 		GameObject music = GameObject.Find ("BgSound");
 		Run ("click play", "wait 0.1");
 		Assert.Same (music, GameObject.Find ("BgSound"));

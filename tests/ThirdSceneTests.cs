@@ -12,7 +12,7 @@ public class ThirdSceneTests : Play {
 	}
 
 	[Fact]
-	public void T1_TheChoicesSlideInUnderTheFlavourAndTheFaceTurns () {
+	public void TheChoicesSlideInUnderTheFlavourAndTheFaceTurns () {
 		string printed = Printed ();
 		Assert.Contains ("UnityAds: Initialize", printed);
 		Assert.Contains ("AdMob: LoadAd", printed);
@@ -31,7 +31,7 @@ public class ThirdSceneTests : Play {
 	}
 
 	[Fact]
-	public void T2_AConeBringsItsViewAndTheTopBarAndTheAdFallsBack () {
+	public void AConeBringsItsViewAndTheTopBarAndTheAdFallsBack () {
 		Run ("click coneSelect");
 		Assert.Equal (1, StaticVariables.categoryNo);
 		string printed = Printed ();
@@ -48,7 +48,7 @@ public class ThirdSceneTests : Play {
 	}
 
 	[Fact]
-	public void T3_TheConeIsDecoratedAndTheDoneButtonWaitsForTheCream () {
+	public void TheConeIsDecoratedAndTheDoneButtonWaitsForTheCream () {
 		Run (cone);
 		Run ("click topBar2");
 		Assert.True (Image ("coneChips").enabled);
@@ -74,7 +74,7 @@ public class ThirdSceneTests : Play {
 	}
 
 	[Fact]
-	public void T2_T3_T5_TheCupIsTheBucketViewWithItsOwnSprites () {
+	public void TheCupIsTheBucketViewWithItsOwnSprites () {
 		Run ("click cupSelect", "wait 0.6");
 		Assert.Equal (3, StaticVariables.categoryNo);
 		Assert.True (Find ("BucketGameplayObj").activeSelf);
@@ -93,7 +93,7 @@ public class ThirdSceneTests : Play {
 	}
 
 	[Fact]
-	public void T4_DoneGrowsTheIceCreamAndPulsesTheNextButton () {
+	public void DoneGrowsTheIceCreamAndPulsesTheNextButton () {
 		Run (cone);
 		Run (creamAndChips);
 		Run ("click doneButton", "wait 0.5");
@@ -110,7 +110,7 @@ public class ThirdSceneTests : Play {
 	}
 
 	[Fact]
-	public void T5_TheLastScreenShowsTheConeSmallAndTheAdFallsBack () {
+	public void TheLastScreenShowsTheConeSmallAndTheAdFallsBack () {
 		Run (cone);
 		Run (creamAndChips);
 		Run (done);
@@ -131,7 +131,7 @@ public class ThirdSceneTests : Play {
 	}
 
 	[Fact]
-	public void T6_BackRestoresTheBucketView () {
+	public void BackRestoresTheBucketView () {
 		Run ("click bucketSelect", "wait 0.6");
 		Run (creamAndChips);
 		Run (done);
@@ -149,7 +149,7 @@ public class ThirdSceneTests : Play {
 	}
 
 	[Fact]
-	public void T7_SwipeIsEnabledForHalfASecond () {
+	public void SwipeIsEnabledForHalfASecond () {
 		Run ("click swipe");
 		Assert.EndsWith ("Swipe\n", Printed ().Replace ("\r", ""));
 		Run ("wait 0.6");
@@ -157,7 +157,7 @@ public class ThirdSceneTests : Play {
 	}
 
 	[Fact]
-	public void H_HomeResetsTheGameAndGoesBackToTheSplash () {
+	public void HomeResetsTheGameAndGoesBackToTheSplash () {
 		GameObject music = GameObject.Find ("BgSound");
 		Run (cone);
 		Run ("click home");
